@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace TestTreeViewWithRightBarView
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace TestTreeViewWithRightBarView.View
+{
+    public partial class DataPresenterControl : UserControl
+    {
+        /// <summary>
+        /// Content and bindings live in the XAML. This constructor only loads them.
+        /// </summary>
+        public DataPresenterControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace TestTreeViewWithRightBarView.View
+{
+    public partial class TreeNodeControl : UserControl
+    {
+        /// <summary>
+        /// Content and bindings live in the XAML. This constructor only loads them.
+        /// </summary>
+        public TreeNodeControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

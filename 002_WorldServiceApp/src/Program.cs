@@ -1,0 +1,34 @@
+using System;
+using System.ServiceModel;
+using WorldServiceLib;
+
+namespace WorldServiceApp
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            // Null until construction succeeds, so the finally block can tell whether there is a
+            // host to close.
+            ServiceHost serv = null;
+            try
+            {
+                Console.WriteLine("Starting WorldServiceApp Service");
+                serv = new ServiceHost(typeof(WorldDataService));
+                serv.Open();
+
+                Console.ReadKey();
+            }
+            catch (Exception ex) { }
+            finally
+            {
+                if (serv != null)
+                {
+                    // Closing in finally ends the host whether startup failed or a key was
+                    // pressed; a host that faulted while opening may throw here.
+                    serv.Close();
+                }
+            }
+        }
+    }
+}
