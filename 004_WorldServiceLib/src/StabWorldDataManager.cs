@@ -38,12 +38,12 @@ namespace WorldServiceLib
 
             Country myCountry = new Country();
             myCountry.Name = "United States";
-            myCountry.Currency = CurrenciesEnum.USDollar;
+            myCountry.Currency = CurrenciesEnum.Dollar;
             m_Countries.Add(myCountry.Name, myCountry);
 
             myCountry = new Country();
             myCountry.Name = "United Kingdom";
-            myCountry.Currency = CurrenciesEnum.BritishPound;
+            myCountry.Currency = CurrenciesEnum.Sterling;
             m_Countries.Add(myCountry.Name, myCountry);
 
             myCountry = new Country();
@@ -53,7 +53,7 @@ namespace WorldServiceLib
 
             myCountry = new Country();
             myCountry.Name = "Japan";
-            myCountry.Currency = CurrenciesEnum.JapaneseYen;
+            myCountry.Currency = CurrenciesEnum.Yen;
             m_Countries.Add(myCountry.Name, myCountry);
 
             City myCity = new City();
@@ -102,12 +102,12 @@ namespace WorldServiceLib
         }
 
         /// <summary>
-        /// An unknown country yields USDollar, which callers cannot tell apart from a real match
+        /// An unknown country yields Dollar, which callers cannot tell apart from a real match
         /// such as "United States".
         /// </summary>
         public CurrenciesEnum GetCountryCurrency(string strCountry)
         {
-            CurrenciesEnum value = CurrenciesEnum.USDollar;
+            CurrenciesEnum value = CurrenciesEnum.Dollar;
 
             Country myCountry;
 
