@@ -9,6 +9,7 @@ namespace TestTreeViewWithRightBarView
         public MainWindow()
         {
             InitializeComponent();
+            this.DataContext = new MainViewModel();
         }
 
         /// <summary>
