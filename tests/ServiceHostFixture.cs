@@ -1,6 +1,7 @@
 using System;
 using System.ServiceModel;
 using WorldServiceLib;
+using Xunit;
 
 namespace WorldTests
 {
@@ -21,5 +22,13 @@ namespace WorldTests
         {
             m_Host.Close();
         }
+    }
+
+    /// <summary>
+    /// Every test class that calls the service shares the one host, on the one port.
+    /// </summary>
+    [CollectionDefinition("Service")]
+    public class ServiceCollection : ICollectionFixture<ServiceHostFixture>
+    {
     }
 }

@@ -7,7 +7,8 @@ namespace WorldTests
     /// <summary>
     /// S2-S4: the hosted service answered through the client's own WorldDataServiceClient.
     /// </summary>
-    public class WorldDataServiceTests : IClassFixture<ServiceHostFixture>
+    [Collection("Service")]
+    public class WorldDataServiceTests
     {
         [Fact]
         public void ContinentSizeIsKnownOrMinusOne()
