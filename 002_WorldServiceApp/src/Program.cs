@@ -19,14 +19,21 @@ namespace WorldServiceApp
 
                 Console.ReadKey();
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { Console.WriteLine(ex.Message); }
             finally
             {
                 if (serv != null)
                 {
                     // Closing in finally ends the host whether startup failed or a key was
-                    // pressed; a host that faulted while opening may throw here.
-                    serv.Close();
+                    // pressed; a host that faulted while opening is aborted, as Close would throw.
+                    if (serv.State == CommunicationState.Faulted)
+                    {
+                        serv.Abort();
+                    }
+                    else
+                    {
+                        serv.Close();
+                    }
                 }
             }
         }
