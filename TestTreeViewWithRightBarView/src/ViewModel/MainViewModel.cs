@@ -69,7 +69,7 @@ namespace TestTreeViewWithRightBarView.ViewModel
         {
             m_EventHandler.Add(ViewModelOperationsEnum.GotFocus, new VMEventHandler(ControlGotFocus));
             m_EventHandler.Add(ViewModelOperationsEnum.GetContinentSize, new VMEventHandler(GetContinentSize));
-            m_EventHandler.Add(ViewModelOperationsEnum.GetCountryCurrency, new VMEventHandler(GetCounrtyCurrency));
+            m_EventHandler.Add(ViewModelOperationsEnum.GetCountryCurrency, new VMEventHandler(GetCountryCurrency));
             m_EventHandler.Add(ViewModelOperationsEnum.GetCityTemprature, new VMEventHandler(GetCityTemprature));
         }
 
@@ -102,7 +102,7 @@ namespace TestTreeViewWithRightBarView.ViewModel
             }
         }
 
-        public void GetCounrtyCurrency(IViewModel sender, object param)
+        public void GetCountryCurrency(IViewModel sender, object param)
         {
             using (WorldServiceReference.WorldDataServiceClient svc = new WorldServiceReference.WorldDataServiceClient())
             {
