@@ -124,12 +124,12 @@ namespace TestTreeViewWithRightBarView.ViewModel
             {
                 // The param is the city caption, and the answer is applied only to senders that
                 // implement ICityViewModel.
-                double freqTemprature = svc.GetCityCurrentTemprature(param as string);
+                double fTemprature = svc.GetCityCurrentTemprature(param as string);
 
                 ICityViewModel vmCity = sender as ICityViewModel;
                 if (vmCity != null)
                 {
-                    vmCity.SetTemprature(freqTemprature);
+                    vmCity.SetTemprature(fTemprature);
                 }
             }
         }
